@@ -1,0 +1,42 @@
+using BO;
+using BLL;
+
+namespace View
+{
+	public class PersonView
+	{
+		public void Input()
+		{
+			System.Console.WriteLine("Name : ");
+			string name = System.Console.ReadLine();
+			
+			
+			// The salary is read with float.Parse, which throws on empty or non-numeric input and
+			// follows the current culture's decimal separator.
+			System.Console.WriteLine("Salary : ");
+			
+			// Type Cast
+			float salary = float.Parse(System.Console.ReadLine());
+			
+			//Creating object
+			PersonBO bo = new PersonBO();
+			bo.Name = name;
+			bo.Salary = salary;
+			
+			//Creaing object
+			PersonBLL bll = new PersonBLL();
+			// The name is passed unchecked, so it may be empty, or null once input has ended.
+			bll.Save(bo);
+		}
+		
+		public void Display()
+		{
+			PersonBLL bll = new PersonBLL();
+			PersonBO bo = bll.Read();
+			
+			System.Console.WriteLine("Name  = " + bo.Name );
+			System.Console.WriteLine("Salary  = " + bo.Salary);
+			System.Console.WriteLine("Tax  = " + bo.Tax);
+		}
+	}
+}
