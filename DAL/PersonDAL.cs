@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using BO;
 
 namespace DAL
@@ -8,18 +9,18 @@ namespace DAL
    {
       public PersonBO Read()
       {
-         FileStream          oFS  = new FileStream("data.txt", FileMode.Open);
-         StreamReader        oSR  = new StreamReader(oFS);
+         using FileStream    oFS  = new FileStream("data.txt", FileMode.Open);
+         using StreamReader  oSR  = new StreamReader(oFS);
          string              s    = oSR.ReadLine();
-         // Only the first line is read; Name must contain no comma or the fields shift.
+         // Only the first line is read; Salary and Tax are its last two fields, so Name may hold commas.
          string[]            arr  = s.Split(',');
          PersonBO            obj  = new PersonBO();
  
-         obj.Name     = arr[0];
-         // Salary and Tax are written and parsed with the current culture, so Save and Read must
+         obj.Name     = string.Join(",", arr, 0, arr.Length - 2);
+         // Salary and Tax are written and parsed with the invariant culture, so Save and Read need not
          // run under the same culture.
-         obj.Salary   = float.Parse(arr[1]);
-         obj.Tax      = float.Parse(arr[2]);
+         obj.Salary   = float.Parse(arr[arr.Length - 2], CultureInfo.InvariantCulture);
+         obj.Tax      = float.Parse(arr[arr.Length - 1], CultureInfo.InvariantCulture);
          oSR.Close();
          oFS.Close();
          return obj;
@@ -31,7 +32,7 @@ namespace DAL
          FileStream          oFS  = new FileStream("data.txt", FileMode.Create);
          StreamWriter        oSW  = new StreamWriter(oFS);
  
-         oSW.WriteLine(bo.Name + "," + bo.Salary + "," + bo.Tax);
+         oSW.WriteLine(bo.Name + "," + bo.Salary.ToString(CultureInfo.InvariantCulture) + "," + bo.Tax.ToString(CultureInfo.InvariantCulture));
          oSW.Close();
          oFS.Close();
       } // End of Save

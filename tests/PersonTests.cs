@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using BO;
 using BLL;
@@ -16,15 +17,23 @@ public class PersonTests
 		return output.ToString();
 	}
 
-	[Fact]
-	public void EnteredPersonIsSavedWithTaxAndShown()
+	[Theory]
+	[InlineData("Ann", "25000", ".", "Ann,25000,100")]
+	[InlineData("Lee, Ann", "25000", ".", "Lee, Ann,25000,100")]
+	[InlineData("Ann", "25000,5", ",", "Ann,25000.5,100")]
+	public void EnteredPersonIsSavedWithTaxAndShown(string name, string salary, string decimalSeparator, string saved)
 	{
-		Run("Ann\n25000\n", v => v.Input());
+		CultureInfo culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+		culture.NumberFormat.NumberDecimalSeparator = decimalSeparator;
+		culture.NumberFormat.NumberGroupSeparator = decimalSeparator == "," ? "." : ",";
+		CultureInfo.CurrentCulture = culture;
+
+		Run(name + "\n" + salary + "\n", v => v.Input());
 		string shown = Run("", v => v.Display());
 
-		Assert.Equal("Ann,25000,100", File.ReadAllText("data.txt").Trim());
-		Assert.Contains("Name  = Ann", shown);
-		Assert.Contains("Salary  = 25000", shown);
+		Assert.Equal(saved, File.ReadAllText("data.txt").Trim());
+		Assert.Contains("Name  = " + name + "\n", shown);
+		Assert.Contains("Salary  = " + salary + "\n", shown);
 		Assert.Contains("Tax  = 100", shown);
 	}
 
