@@ -11,12 +11,14 @@ namespace View
 			string name = System.Console.ReadLine();
 			
 			
-			// The salary is read with float.Parse, which throws on empty or non-numeric input and
+			// The salary is asked for again until it is a number, and input ending throws; parsing
 			// follows the current culture's decimal separator.
 			System.Console.WriteLine("Salary : ");
 			
 			// Type Cast
-			float salary = float.Parse(System.Console.ReadLine());
+			float salary;
+			while (!float.TryParse(System.Console.ReadLine() ?? throw new System.IO.EndOfStreamException(), out salary))
+				System.Console.WriteLine("Salary : ");
 			
 			//Creating object
 			PersonBO bo = new PersonBO();

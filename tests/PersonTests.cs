@@ -46,11 +46,12 @@ public class PersonTests
 	}
 
 	[Fact]
-	public void SalaryThatIsNotANumberThrowsAndKeepsTheSavedRecord()
+	public void SalaryThatIsNotANumberIsAskedForAgainAndNeverSaved()
 	{
-		new PersonBLL().Save(new PersonBO { Name = "Cy", Salary = 30000 });
+		Run("Cy\nabc\n\n30000\n", v => v.Input());
+		Assert.Equal("Cy,30000,100", File.ReadAllText("data.txt").Trim());
 
-		Assert.Throws<FormatException>(() => Run("Dee\nabc\n", v => v.Input()));
+		Assert.Throws<EndOfStreamException>(() => Run("Dee\nabc\n", v => v.Input()));
 		Assert.Equal("Cy,30000,100", File.ReadAllText("data.txt").Trim());
 	}
 }
